@@ -664,7 +664,7 @@ namespace guidude {
             cmbxDevice.Text = guidudeConf.Default.normalCpu;
             if (guidudeConf.Default.firstInit || guidudeConf.Default.ArduinoMode) {
                 guidudeConf.Default.firstInit = false;
-                cbArduinoMode.Checked = true;
+                cbArduinoMode.CheckState = CheckState.Checked;
                 CmbxArduinoBrd_TextChanged(cmbxArduinoBrd, null);
             } else {
                 SetArduinoModeGUI(false);

@@ -301,7 +301,7 @@ namespace guidude {
             string lfuseFile = "_lfuse_.txt";
             string efuseFile = "_efuse_.txt";
             string line;
-            string tempDir = Environment.GetEnvironmentVariable("temp") + "\\";
+            string tempDir = Path.GetTempPath();
             File.Delete(tempDir + hfuseFile);
             File.Delete(tempDir + lfuseFile);
             File.Delete(tempDir + efuseFile);
@@ -396,7 +396,7 @@ namespace guidude {
             }
             txLockBit.Text = "";
             string lockFile, line;
-            string tempDir = Environment.GetEnvironmentVariable("temp") + "\\";
+            string tempDir = Path.GetTempPath();
             lockFile = "_lockbit_.txt";
             File.Delete(tempDir + lockFile);
             ExecCommand("-U lock:r:" + lockFile + ":h", 100, false);
@@ -1067,7 +1067,7 @@ namespace guidude {
                 } else {
                     info.Arguments = info.Arguments + GetArg() + " " + arg;
                 }
-                info.WorkingDirectory = Environment.GetEnvironmentVariable("temp");
+                info.WorkingDirectory = Path.GetTempPath();
                 info.Arguments += confOpt;
                 Process proc = Process.Start(info);
                 logWin.SetFontColorNormal();

@@ -2428,6 +2428,7 @@ namespace guidude {
             // mainMenu
             // 
             this.mainMenu.Items.AddRange(new ToolStripItem[] { this.cmbxPort, this.mnTool, this.mnOption, this.mnSizeRoot, this.mnHelp });
+            this.mainMenu.Font = new Font("Yu Gothic UI", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(128)));
             this.mainMenu.Location = new Point(0, 0);
             this.mainMenu.Name = "mainMenu";
             this.mainMenu.Size = new Size(503, 26);

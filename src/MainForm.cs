@@ -2397,7 +2397,7 @@ namespace guidude {
             this.cmbxArduinoBrd.Name = "cmbxArduinoBrd";
             this.cmbxArduinoBrd.Size = new Size(354, 24);
             this.cmbxArduinoBrd.TabIndex = 12;
-            this.cmbxArduinoBrd.TextChanged += new EventHandler(this.CmbxArduinoBrd_TextChanged);
+            this.cmbxArduinoBrd.SelectedIndexChanged += new EventHandler(this.CmbxArduinoBrd_TextChanged);
             // 
             // ppMenuMain
             // 

@@ -662,6 +662,7 @@ namespace guidude {
             cmbxCmdLineOption.Text = guidudeConf.Default.normalOpt;
             cmbxPort.Text = guidudeConf.Default.normalPort;
             cmbxDevice.Text = guidudeConf.Default.normalCpu;
+            cmbxProgrammer.Text = guidudeConf.Default.normalWriter;
             if (guidudeConf.Default.firstInit || guidudeConf.Default.ArduinoMode) {
                 guidudeConf.Default.firstInit = false;
                 cbArduinoMode.CheckState = CheckState.Checked;

@@ -41,6 +41,7 @@ namespace guidude
 			normal_forecolor_save = txMsg.ForeColor;
 			this.cmbxFont.Text =  guidudeConf.Default.logwin_font_size;
 			SetComponentSizeByText(cmbxFont, "333");
+			CmbxFont_TextChanged(cmbxFont, EventArgs.Empty);
 			return;
 		}
 		private void SetComponentSizeByText(ToolStripItem compo, string str)

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 
 namespace guidude.Tests {
     // Test helpers: reach MainForm's controls and answer its dialogs the way a user does.
@@ -28,11 +31,50 @@ namespace guidude.Tests {
             throw new ArgumentException(name);
         }
 
-        // Fresh settings, then a new main window; with avrdude set, it starts with the lists filled.
-        public static MainForm NewForm(string avrdude = null) {
+        // Settings as at the first start, none saved yet, but for where avrdude is.
+        public static void FirstStart(string avrdude = null) {
+            string store = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
+            foreach (string company in Directory.GetDirectories(store)) {
+                foreach (string dir in Directory.GetDirectories(company, "guidude.Tests*")) {
+                    Directory.Delete(dir, true);
+                }
+            }
             guidudeConf.Default.Reset();
             guidudeConf.Default.AvrdudeExe = avrdude ?? Avrdude;
-            return new MainForm();
+        }
+
+        // A first start: the main window shown; with avrdude set, its lists are filled.
+        public static MainForm NewForm(string avrdude = null) {
+            FirstStart(avrdude);
+            return Shown(new MainForm());
+        }
+
+        // Closes the window, which saves the settings, and starts again from what was saved.
+        public static MainForm Restart(MainForm form) {
+            form.Close();
+            guidudeConf.Default.Reload();
+            return Shown(new MainForm());
+        }
+
+        static MainForm Shown(MainForm form) {
+            form.Show();
+            return form;
+        }
+
+        // A program that writes its arguments, one a line, to <its path>.args: it stands in for
+        // cmd.exe or Tera Term where a test checks what guidude starts.
+        public static string Recorder(string name) {
+            string path = Path.Combine(TempDir(), name);
+            File.WriteAllText(path, "#!/bin/sh\nprintf '%s\\n' \"$@\" > \"$0.args.part\"\nmv \"$0.args.part\" \"$0.args\"\n");
+            Process.Start("chmod", "+x " + path).WaitForExit();
+            return path;
+        }
+
+        public static string[] Arguments(string recorder) {
+            for (int i = 0; i < 100 && !File.Exists(recorder + ".args"); i++) {
+                Thread.Sleep(100);
+            }
+            return File.ReadAllLines(recorder + ".args");
         }
 
         public static string TempDir() {
@@ -42,8 +84,8 @@ namespace guidude.Tests {
         }
     }
 
-    // Answers the modal dialogs that open while it lives, in order: a message box or form by the
-    // text of the button to press, a file dialog by the file name to type. Records what each showed.
+    // Answers the modal dialogs that open while it lives, in order: a file dialog by the path to
+    // type, any other by the text of the button to press. Records what each showed.
     sealed class Dialogs : IDisposable {
         readonly Queue<string> answers;
         readonly HashSet<Form> seen = new HashSet<Form>();
@@ -62,16 +104,24 @@ namespace guidude.Tests {
                     continue;
                 }
                 seen.Add(form);
+                form.VisibleChanged += Hidden;
                 string answer = answers.Dequeue();
-                if (form.GetType().Name == "DialogForm") {
-                    Shown.Add(form.Text);
-                    Find<ComboBox>(form, c => c.Text.Length == 0).Text = answer;
-                    Find<Button>(form, b => b.Text == "Open" || b.Text == "Save").PerformClick();
-                    continue;
-                }
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 Shown.Add(text != null ? (string)text.GetValue(form) : AllText(form));
+                if (answer.StartsWith("/")) {
+                    Find<ComboBox>(form, c => c.Text.Length == 0).Text = answer;
+                    answer = Find<Button>(form, b => b.Text == "Save") != null ? "Save" : "Open";
+                }
                 Find<Button>(form, b => b.Text == answer).PerformClick();
+            }
+        }
+
+        // A file dialog's form is shown again for its next use: answer it again then.
+        void Hidden(object sender, EventArgs e) {
+            Form form = (Form)sender;
+            if (!form.Visible) {
+                form.VisibleChanged -= Hidden;
+                seen.Remove(form);
             }
         }
 

@@ -34,7 +34,7 @@ namespace guidude.Tests {
         // Settings as at the first start, none saved yet, but for where avrdude is.
         public static void FirstStart(string avrdude = null) {
             string store = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData);
-            foreach (string company in Directory.GetDirectories(store)) {
+            foreach (string company in Directory.Exists(store) ? Directory.GetDirectories(store) : new string[0]) {
                 foreach (string dir in Directory.GetDirectories(company, "guidude.Tests*")) {
                     Directory.Delete(dir, true);
                 }

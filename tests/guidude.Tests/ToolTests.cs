@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,12 +9,7 @@ namespace guidude.Tests {
         static readonly string[] DeviceArguments = { "-c", "arduino", "-P", AvrDevice.Port, "-p", "m328p", "-b", "115200" };
 
         static string[] Expected(params string[] operation) {
-            string[] expected = new string[2 + DeviceArguments.Length + operation.Length];
-            expected[0] = "/K";
-            expected[1] = Ui.Avrdude;
-            DeviceArguments.CopyTo(expected, 2);
-            operation.CopyTo(expected, 2 + DeviceArguments.Length);
-            return expected;
+            return new[] { "/K", Ui.Avrdude }.Concat(DeviceArguments).Concat(operation).ToArray();
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -99,7 +100,7 @@ namespace guidude.Tests {
         }
 
         void Answer(object sender, EventArgs e) {
-            foreach (Form form in new List<Form>(FormsOf(Application.OpenForms))) {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) {
                 if (!form.Visible || !form.Modal || seen.Contains(form) || answers.Count == 0) {
                     continue;
                 }
@@ -122,12 +123,6 @@ namespace guidude.Tests {
             if (!form.Visible) {
                 form.VisibleChanged -= Hidden;
                 seen.Remove(form);
-            }
-        }
-
-        static IEnumerable<Form> FormsOf(FormCollection forms) {
-            foreach (Form form in forms) {
-                yield return form;
             }
         }
 

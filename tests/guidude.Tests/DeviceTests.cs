@@ -7,9 +7,9 @@ using Xunit;
 
 namespace guidude.Tests {
     public class DeviceTests {
-        static Dictionary<int, byte> ReadFlash(MainForm form, string path) {
+        static Dictionary<int, byte> Read(MainForm form, string button, string path) {
             using (new Dialogs(path)) {
-                Ui.Get<Button>(form, "btnFlashRead").PerformClick();
+                Ui.Get<Button>(form, button).PerformClick();
             }
             return Hex.Read(path);
         }
@@ -52,11 +52,10 @@ namespace guidude.Tests {
                 Assert.True(progress > 0);
                 Assert.Contains("300 bytes of flash written", Log(form, "txMsg").Text);
                 Assert.Contains("-c arduino -P " + AvrDevice.Port + " -p m328p -b 115200  -u -e -U flash:w:\"" + hex + "\":a", Log(form, "txCmdOut").Text);
-                Dictionary<int, byte> read = ReadFlash(form, Path.Combine(dir, "read.hex"));
+                Dictionary<int, byte> read = Read(form, "btnFlashRead", Path.Combine(dir, "read.hex"));
                 Assert.Equal(data, Enumerable.Range(0, 300).Select(i => read[i]));
                 Assert.Equal(0xFF, read[300]);
             }
-            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -84,7 +83,6 @@ namespace guidude.Tests {
                 Write(form, "btnFlashVerify", "cmbxFlashFile", written);
                 Assert.Equal(normal, Log(form, "txMsg").ForeColor);
             }
-            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -101,31 +99,25 @@ namespace guidude.Tests {
                 Ui.Get<ToolStripMenuItem>(form, "mnFlashWrite").PerformClick();
 
                 Assert.Contains("-D -U flash:w:\"" + second + "\":a", Log(form, "txCmdOut").Text);
-                Dictionary<int, byte> read = ReadFlash(form, Path.Combine(dir, "read.hex"));
+                Dictionary<int, byte> read = Read(form, "btnFlashRead", Path.Combine(dir, "read.hex"));
                 Assert.Equal(Hex.Bytes(200, 7), Enumerable.Range(0, 200).Select(i => read[i]));
                 Assert.Equal(Hex.Bytes(100, 3), Enumerable.Range(0x1000, 100).Select(i => read[i]));
             }
-            Directory.Delete(dir, true);
         }
 
         [Fact]
         public void EepromWrittenThenReadBackHoldsTheBytes() {
             string dir = Ui.TempDir();
             string eep = Path.Combine(dir, "a.eep");
-            string read = Path.Combine(dir, "read.eep");
             Hex.Write(eep, 0x10, Hex.Bytes(40, 11));
             using (new AvrDevice())
             using (MainForm form = AvrDevice.Form()) {
                 Write(form, "btnEEPROMWrite", "cmbxEEPROM", eep);
                 Assert.Contains("-U eeprom:w:\"" + eep + "\":a", Log(form, "txCmdOut").Text);
-                using (new Dialogs(read)) {
-                    Ui.Get<Button>(form, "btnEEPROMRead").PerformClick();
-                }
-                Dictionary<int, byte> device = Hex.Read(read);
+                Dictionary<int, byte> device = Read(form, "btnEEPROMRead", Path.Combine(dir, "read.eep"));
                 Assert.All(Hex.Read(eep), pair => Assert.Equal(pair.Value, device[pair.Key]));
                 Assert.Equal(0xFF, device[0x10 + 40]);
             }
-            Directory.Delete(dir, true);
         }
 
         // The fuse and lock bit groups are on the ヒューズ tab; a user opens it first.
@@ -194,9 +186,8 @@ namespace guidude.Tests {
                     Ui.Get<ToolStripMenuItem>(form, "mnChipErase").PerformClick();
                 }
                 Assert.EndsWith(" -e", Log(form, "txCmdOut").Text.TrimEnd());
-                Assert.All(ReadFlash(form, Path.Combine(dir, "read.hex")).Values, value => Assert.Equal(0xFF, value));
+                Assert.All(Read(form, "btnFlashRead", Path.Combine(dir, "read.hex")).Values, value => Assert.Equal(0xFF, value));
             }
-            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -217,7 +208,6 @@ namespace guidude.Tests {
                 }
                 Assert.Equal("", Log(form, "txCmdOut").Text);
             }
-            Directory.Delete(dir, true);
         }
 
         [Fact]

@@ -60,7 +60,6 @@ namespace guidude.Tests {
                     Assert.Equal(" -C " + Path.Combine(dir, "etc", "avrdude.conf") + " ", Ui.Get<string>(form, "confOpt"));
                 }
             }
-            Directory.Delete(dir, true);
         }
 
         [Fact]

@@ -78,10 +78,20 @@ namespace guidude.Tests {
             return File.ReadAllLines(recorder + ".args");
         }
 
-        public static string TempDir() {
-            string dir = Path.Combine(Path.GetTempPath(), "guidude-test-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
+        // Each test's files go in a folder of their own under one folder, emptied when a run starts.
+        // Mono's file dialogs remember the last folder and warn when it is gone: they forget it too.
+        static readonly string TempRoot = Emptied(Path.Combine(Path.GetTempPath(), "guidude-tests"));
+
+        static string Emptied(string dir) {
+            if (Directory.Exists(dir)) {
+                Directory.Delete(dir, true);
+            }
+            File.Delete(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), ".mono", "mwf_config"));
             return dir;
+        }
+
+        public static string TempDir() {
+            return Directory.CreateDirectory(Path.Combine(TempRoot, Guid.NewGuid().ToString("N"))).FullName;
         }
     }
 

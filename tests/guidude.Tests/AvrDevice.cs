@@ -14,7 +14,9 @@ namespace guidude.Tests {
 
         public AvrDevice() {
             process = Process.Start(new ProcessStartInfo("python3", Path.Combine(Ui.Root, "stubs", "avr_device.py") + " " + Port) { UseShellExecute = false, RedirectStandardOutput = true });
-            process.StandardOutput.ReadLine();
+            if (process.StandardOutput.ReadLine() != Port) {
+                throw new InvalidOperationException("the device stand-in did not start on " + Port);
+            }
         }
 
         public void Dispose() {

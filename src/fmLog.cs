@@ -109,6 +109,8 @@ namespace guidude
 				size, txMsg.Font.Style);
 			txCmdOut.Font = new Font(txCmdOut.Font.FontFamily,
 				size, txCmdOut.Font.Style);
+			split.Panel1.PerformLayout();
+			split.Panel2.PerformLayout();
 			guidudeConf.Default.logwin_font_size = comb.Text;
 			return;
 		}

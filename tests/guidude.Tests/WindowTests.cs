@@ -62,6 +62,9 @@ namespace guidude.Tests {
             Ui.Get<ToolStripComboBox>(log, "cmbxFont").SelectedItem = "14";
             Assert.Equal(14, Ui.Get<TextBox>(log, "txMsg").Font.Size);
             Assert.Equal(14, Ui.Get<TextBox>(log, "txCmdOut").Font.Size);
+            SplitContainer split = Ui.Get<SplitContainer>(log, "split");
+            Assert.Equal(split.Panel1.ClientSize, Ui.Get<TextBox>(log, "txMsg").Size);
+            Assert.Equal(split.Panel2.ClientSize, Ui.Get<TextBox>(log, "txCmdOut").Size);
             using (new Dialogs("OK")) {
                 Ui.Get<ToolStripMenuItem>(log, "backGroundColorToolStripMenuItem").PerformClick();
             }
@@ -72,6 +75,20 @@ namespace guidude.Tests {
                 Ui.Get<Button>(form, "btnLogWin").PerformClick();
                 Assert.Equal(14, Ui.Get<TextBox>(log, "txMsg").Font.Size);
                 Assert.Equal(Color.FromArgb(17, 5, 118), Ui.Get<TextBox>(log, "txMsg").BackColor);
+            }
+        }
+
+        [Fact]
+        public void LogWindowOpensAtItsSavedPlace() {
+            Ui.FirstStart();
+            guidudeConf.Default.logwin_left = 300;
+            guidudeConf.Default.logwin_top = 420;
+            guidudeConf.Default.logwin_width = 500;
+            guidudeConf.Default.logwin_height = 300;
+            using (MainForm form = new MainForm()) {
+                form.Show();
+                Ui.Get<Button>(form, "btnLogWin").PerformClick();
+                Assert.Equal(new Point(300, 420), Ui.Get<fmLog>(form, "logWin").DesktopLocation);
             }
         }
 

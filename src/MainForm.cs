@@ -211,7 +211,7 @@ namespace guidude {
                     ComboBox cmbx = sender as ComboBox;
                     count = 0;
                     foreach (string item in scHistory) {
-                        if (File.Exists(item) && guidudeConf.Default.his_number > count) {
+                        if ((File.Exists(item) || cmbx == cmbxCmdLineOption) && guidudeConf.Default.his_number > count) {
                             cmbx.Items.Add(item);
                             count++;
                         }
@@ -444,7 +444,7 @@ namespace guidude {
                     confFile = Path.GetFileName(confFile);
                     confFile = Path.Combine(Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(dudeExe)), "etc"), confFile);
                     if (File.Exists(confFile)) {
-                        confOpt = " -C " + confFile + " ";
+                        confOpt = " -C \"" + confFile + "\" ";
                         found = true;
                     } else {
                         MessageBox.Show(Properties.Resources.warn_not_found_avrdude_conf, Properties.Resources.warn_title_error, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -514,7 +514,7 @@ namespace guidude {
             case Tags.TERATERM_SEL:
                 dialog.CheckFileExists = true;
                 dialog.DefaultExt = "exe";
-                dialog.Title = Properties.Resources.msg_sel_avrdude;
+                dialog.Title = "Select ttermpro.exe";
                 dialog.Filter = "ttermpro.exe|ttermpro.exe";
                 current = cmbxTeraTermExe.Text;
                 break;
@@ -587,10 +587,6 @@ namespace guidude {
                 return;
             }
             TWriterButtonsData data;
-            int closedPid = CloseOtherWindow(PROC_NAME_TERA_TERM, cmbxPort.Text);
-            if (closedPid > 0) {
-                System.Threading.Thread.Sleep(500);
-            }
             if (sender.GetType() == typeof(Button)) {
                 data = (TWriterButtonsData)(sender as Button).Tag;
             } else {
@@ -605,6 +601,10 @@ namespace guidude {
                 MessageBox.Show("正しい ファイル名を指定して下さい。", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 data.btn_rel.Focus();
                 return;
+            }
+            int closedPid = CloseOtherWindow(PROC_NAME_TERA_TERM, cmbxPort.Text);
+            if (closedPid > 0) {
+                System.Threading.Thread.Sleep(500);
             }
             ExecCommand(data.cmd + data.txbox.Text + "\":a", data.bar_count, false);
             if (mnTeraTermAutoReStart.Checked && closedPid > 0) {
@@ -845,7 +845,9 @@ namespace guidude {
             guidudeConf.Default.ArduinoMode = cbArduinoMode.Checked;
             if (cbArduinoMode.Checked) {
                 string board = cmbxArduinoBrd.Text;
-                guidudeConf.Default.ArduinoIx = cmbxArduinoBrd.Items.IndexOf(board);
+                if (board.Length > 0) {
+                    guidudeConf.Default.ArduinoIx = cmbxArduinoBrd.Items.IndexOf(board);
+                }
                 arduinoBrdTbl[guidudeConf.Default.ArduinoIx].allOptions = cmbxCmdLineOption.Text;
             }
             guidudeConf.Default.flash_hexfile = cmbxFlashFile.Text;
@@ -1096,7 +1098,7 @@ namespace guidude {
                         count = proc.StandardError.Read(buf, 0, 5);
                         int marks = CountChar('#', buf, count);
                         if (marks > 0 && ProgressBar.Value < ProgressBar.Maximum) {
-                            ProgressBar.Value += marks;
+                            ProgressBar.Value = Math.Min(ProgressBar.Value + marks, ProgressBar.Maximum);
                         }
                         msgBox.AppendText(C2s(buf, count));
                         Application.DoEvents();
@@ -1119,10 +1121,11 @@ namespace guidude {
                 ProgressBar.Value = 0;
                 fExecuting = false;
                 return result;
-            } catch {
+            } catch (Exception ex) {
                 Cursor.Current = savedCursor;
                 ProgressBar.Value = 0;
                 fExecuting = false;
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return 1;
             }
         }

@@ -73,6 +73,9 @@ namespace guidude.Tests {
                 Write(form, "btnFlashVerify", "cmbxFlashFile", written);
                 Assert.Contains("64 bytes of flash verified", Log(form, "txMsg").Text);
                 Assert.False(log.Visible);
+                Ui.Get<ComboBox>(form, "cmbxCmdLineOption").Text = "-vv";
+                Write(form, "btnFlashVerify", "cmbxFlashFile", written);
+                Assert.Contains("64 bytes of flash verified", Log(form, "txMsg").Text);
 
                 Write(form, "btnFlashVerify", "cmbxFlashFile", other);
 

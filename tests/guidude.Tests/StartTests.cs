@@ -40,7 +40,7 @@ namespace guidude.Tests {
 
         [Fact]
         public void ChosenAvrdudeNeedsItsConfBesideItOrInEtc() {
-            string dir = Ui.TempDir();
+            string dir = Path.Combine(Ui.TempDir(), "AVR tools");
             Directory.CreateDirectory(Path.Combine(dir, "bin"));
             string bare = Path.Combine(dir, "bin", "avrdude.exe");
             File.Copy(Ui.Avrdude, bare);
@@ -57,7 +57,7 @@ namespace guidude.Tests {
                     }
                     Assert.True(Ui.Get<TableLayoutPanel>(form, "lyMain").Enabled);
                     Assert.Contains("ATmega328P (m328p)", Ui.Get<ComboBox>(form, "cmbxDevice").Items.Cast<string>());
-                    Assert.Equal(" -C " + Path.Combine(dir, "etc", "avrdude.conf") + " ", Ui.Get<string>(form, "confOpt"));
+                    Assert.Equal(" -C \"" + Path.Combine(dir, "etc", "avrdude.conf") + "\" ", Ui.Get<string>(form, "confOpt"));
                 }
             }
         }

@@ -81,7 +81,7 @@ namespace guidude {
         private ToolStripMenuItem mnHelp;
         private ToolStripMenuItem versionToolStripMenuItem;
         private ToolStripComboBox cmbxPort;
-        private ToolStripMenuItem mnGotoGuiDedeWebPage;
+        private ToolStripMenuItem mnGotoGuiDudeWebPage;
         private ToolStripMenuItem mnChipErase;
         private TabControl tbcMain;
         private TabPage tabFlashEEPROM;
@@ -121,9 +121,9 @@ namespace guidude {
         private ToolStripMenuItem mnTerminal;
         private ToolStripMenuItem mnArduinoEasyWriteModeOnOff;
         private ToolStripSeparator toolStripMenuItem6;
-        private Button btbClearFuse;
+        private Button btnClearFuse;
         private Button btnClearLockBit;
-        private ToolStripMenuItem lanhuageToolStripMenuItem;
+        private ToolStripMenuItem languageToolStripMenuItem;
         private ToolStripMenuItem mnEnglish;
         private ToolStripMenuItem mnJapanese;
         private ComboBox cmbxFlashFile;
@@ -1265,7 +1265,7 @@ namespace guidude {
             toolTip.Active = ppItemTooltipEnable.Checked;
         }
 
-        private void EvMenuSize_Cick(object sender, EventArgs e) {
+        private void EvMenuSize_Click(object sender, EventArgs e) {
             ToolStripMenuItem item = sender as ToolStripMenuItem;
             int mode = (int)item.Tag;
             if (mode != win_size_mode) {
@@ -1286,7 +1286,7 @@ namespace guidude {
                 mode = WIN_SIZE_NORMAL;
             }
             mode %= WIN_SIZE_END;
-            EvMenuSize_Cick(sizeMenuTbl[mode], e);
+            EvMenuSize_Click(sizeMenuTbl[mode], e);
             int x = button.Width / 2;
             int y = button.Height / 2;
             Cursor.Position = button.PointToScreen(new Point(x, y));
@@ -1411,7 +1411,7 @@ namespace guidude {
             toolTip.Active = item.Checked;
         }
 
-        private void BtbClearFuse_Click(object sender, EventArgs e) {
+        private void BtnClearFuse_Click(object sender, EventArgs e) {
             txHFuse.Text = "";
             txLFuse.Text = "";
             txEFuse.Text = "";
@@ -1583,7 +1583,7 @@ namespace guidude {
             this.gpbxProg = new GroupBox();
             this.cmbxProgrammer = new ComboBox();
             this.gpbxFuse = new GroupBox();
-            this.btbClearFuse = new Button();
+            this.btnClearFuse = new Button();
             this.ReadFuseButton = new Button();
             this.WriteFuseButton = new Button();
             this.label5 = new Label();
@@ -1661,7 +1661,7 @@ namespace guidude {
             this.mnSelectTeraTermExe = new ToolStripMenuItem();
             this.cmbxTeraTermExe = new ToolStripComboBox();
             this.toolStripMenuItem7 = new ToolStripSeparator();
-            this.lanhuageToolStripMenuItem = new ToolStripMenuItem();
+            this.languageToolStripMenuItem = new ToolStripMenuItem();
             this.mnEnglish = new ToolStripMenuItem();
             this.mnJapanese = new ToolStripMenuItem();
             this.mnSizeRoot = new ToolStripMenuItem();
@@ -1671,7 +1671,7 @@ namespace guidude {
             this.mnSizeVTL = new ToolStripMenuItem();
             this.mnHelp = new ToolStripMenuItem();
             this.versionToolStripMenuItem = new ToolStripMenuItem();
-            this.mnGotoGuiDedeWebPage = new ToolStripMenuItem();
+            this.mnGotoGuiDudeWebPage = new ToolStripMenuItem();
             this.tbcMain = new TabControl();
             this.tabFlashEEPROM = new TabPage();
             this.lyMainTabTop = new TableLayoutPanel();
@@ -1738,7 +1738,7 @@ namespace guidude {
             // 
             // gpbxFuse
             // 
-            this.gpbxFuse.Controls.Add(this.btbClearFuse);
+            this.gpbxFuse.Controls.Add(this.btnClearFuse);
             this.gpbxFuse.Controls.Add(this.ReadFuseButton);
             this.gpbxFuse.Controls.Add(this.WriteFuseButton);
             this.gpbxFuse.Controls.Add(this.label5);
@@ -1759,17 +1759,17 @@ namespace guidude {
             this.gpbxFuse.TabStop = false;
             this.gpbxFuse.Text = "ヒューズ";
             // 
-            // btbClearFuse
+            // btnClearFuse
             // 
-            this.btbClearFuse.ImeMode = ImeMode.NoControl;
-            this.btbClearFuse.Location = new Point(93, 83);
-            this.btbClearFuse.Margin = new Padding(2, 4, 2, 4);
-            this.btbClearFuse.Name = "btbClearFuse";
-            this.btbClearFuse.Size = new Size(55, 25);
-            this.btbClearFuse.TabIndex = 10;
-            this.btbClearFuse.Text = "クリア";
-            this.btbClearFuse.UseVisualStyleBackColor = true;
-            this.btbClearFuse.Click += new EventHandler(this.BtbClearFuse_Click);
+            this.btnClearFuse.ImeMode = ImeMode.NoControl;
+            this.btnClearFuse.Location = new Point(93, 83);
+            this.btnClearFuse.Margin = new Padding(2, 4, 2, 4);
+            this.btnClearFuse.Name = "btnClearFuse";
+            this.btnClearFuse.Size = new Size(55, 25);
+            this.btnClearFuse.TabIndex = 10;
+            this.btnClearFuse.Text = "クリア";
+            this.btnClearFuse.UseVisualStyleBackColor = true;
+            this.btnClearFuse.Click += new EventHandler(this.BtnClearFuse_Click);
             // 
             // ReadFuseButton
             // 
@@ -2500,7 +2500,7 @@ namespace guidude {
             // 
             // mnOption
             // 
-            this.mnOption.DropDownItems.AddRange(new ToolStripItem[] { this.mnArduinoEasyWriteModeOnOff, this.toolStripMenuItem6, this.mnToolTipHelp, this.mnErrorBell, this.mnDispWin, this.toolStripMenuItem2, this.mnSelectAvrdudeExe, this.cmbxAvrdudeExe, this.toolStripMenuItem3, this.mnTeraTermAutoReStart, this.mnSelectTeraTermExe, this.cmbxTeraTermExe, this.toolStripMenuItem7, this.lanhuageToolStripMenuItem });
+            this.mnOption.DropDownItems.AddRange(new ToolStripItem[] { this.mnArduinoEasyWriteModeOnOff, this.toolStripMenuItem6, this.mnToolTipHelp, this.mnErrorBell, this.mnDispWin, this.toolStripMenuItem2, this.mnSelectAvrdudeExe, this.cmbxAvrdudeExe, this.toolStripMenuItem3, this.mnTeraTermAutoReStart, this.mnSelectTeraTermExe, this.cmbxTeraTermExe, this.toolStripMenuItem7, this.languageToolStripMenuItem });
             this.mnOption.Image = (System.Drawing.Image)resources.GetObject("mnOption.Image");
             this.mnOption.Name = "mnOption";
             this.mnOption.Size = new Size(76, 22);
@@ -2593,12 +2593,12 @@ namespace guidude {
             this.toolStripMenuItem7.Name = "toolStripMenuItem7";
             this.toolStripMenuItem7.Size = new Size(269, 6);
             // 
-            // lanhuageToolStripMenuItem
+            // languageToolStripMenuItem
             // 
-            this.lanhuageToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.mnEnglish, this.mnJapanese });
-            this.lanhuageToolStripMenuItem.Name = "lanhuageToolStripMenuItem";
-            this.lanhuageToolStripMenuItem.Size = new Size(272, 22);
-            this.lanhuageToolStripMenuItem.Text = "Language";
+            this.languageToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] { this.mnEnglish, this.mnJapanese });
+            this.languageToolStripMenuItem.Name = "languageToolStripMenuItem";
+            this.languageToolStripMenuItem.Size = new Size(272, 22);
+            this.languageToolStripMenuItem.Text = "Language";
             // 
             // mnEnglish
             // 
@@ -2630,14 +2630,14 @@ namespace guidude {
             this.mnSizeNormal.Name = "mnSizeNormal";
             this.mnSizeNormal.Size = new Size(218, 22);
             this.mnSizeNormal.Text = "&N) 普通";
-            this.mnSizeNormal.Click += new EventHandler(this.EvMenuSize_Cick);
+            this.mnSizeNormal.Click += new EventHandler(this.EvMenuSize_Click);
             // 
             // mnSizeSmall
             // 
             this.mnSizeSmall.Name = "mnSizeSmall";
             this.mnSizeSmall.Size = new Size(218, 22);
             this.mnSizeSmall.Text = "&S) フラッシュ/EEPROM/ヒューズ";
-            this.mnSizeSmall.Click += new EventHandler(this.EvMenuSize_Cick);
+            this.mnSizeSmall.Click += new EventHandler(this.EvMenuSize_Click);
             // 
             // mnSizeTiny
             // 
@@ -2645,7 +2645,7 @@ namespace guidude {
             this.mnSizeTiny.Name = "mnSizeTiny";
             this.mnSizeTiny.Size = new Size(218, 22);
             this.mnSizeTiny.Text = "&T) フラッシュ/ヒューズ";
-            this.mnSizeTiny.Click += new EventHandler(this.EvMenuSize_Cick);
+            this.mnSizeTiny.Click += new EventHandler(this.EvMenuSize_Click);
             // 
             // mnSizeVTL
             // 
@@ -2653,11 +2653,11 @@ namespace guidude {
             this.mnSizeVTL.Size = new Size(218, 22);
             this.mnSizeVTL.Tag = "sender.GetType() == typeof( ComboBox )";
             this.mnSizeVTL.Text = "&V) 極小";
-            this.mnSizeVTL.Click += new EventHandler(this.EvMenuSize_Cick);
+            this.mnSizeVTL.Click += new EventHandler(this.EvMenuSize_Click);
             // 
             // mnHelp
             // 
-            this.mnHelp.DropDownItems.AddRange(new ToolStripItem[] { this.versionToolStripMenuItem, this.mnGotoGuiDedeWebPage });
+            this.mnHelp.DropDownItems.AddRange(new ToolStripItem[] { this.versionToolStripMenuItem, this.mnGotoGuiDudeWebPage });
             this.mnHelp.Image = (System.Drawing.Image)resources.GetObject("mnHelp.Image");
             this.mnHelp.Name = "mnHelp";
             this.mnHelp.Size = new Size(81, 22);
@@ -2670,13 +2670,13 @@ namespace guidude {
             this.versionToolStripMenuItem.Text = "&V) バージョン情報";
             this.versionToolStripMenuItem.Click += new EventHandler(this.MnVersion_Click);
             // 
-            // mnGotoGuiDedeWebPage
+            // mnGotoGuiDudeWebPage
             // 
-            this.mnGotoGuiDedeWebPage.Alignment = ToolStripItemAlignment.Right;
-            this.mnGotoGuiDedeWebPage.Name = "mnGotoGuiDedeWebPage";
-            this.mnGotoGuiDedeWebPage.Size = new Size(181, 22);
-            this.mnGotoGuiDedeWebPage.Text = "&g)uidude ウェブ ページ";
-            this.mnGotoGuiDedeWebPage.Click += new EventHandler(this.EvGotoGuiDudeWebPage);
+            this.mnGotoGuiDudeWebPage.Alignment = ToolStripItemAlignment.Right;
+            this.mnGotoGuiDudeWebPage.Name = "mnGotoGuiDudeWebPage";
+            this.mnGotoGuiDudeWebPage.Size = new Size(181, 22);
+            this.mnGotoGuiDudeWebPage.Text = "&g)uidude ウェブ ページ";
+            this.mnGotoGuiDudeWebPage.Click += new EventHandler(this.EvGotoGuiDudeWebPage);
             // 
             // tbcMain
             // 

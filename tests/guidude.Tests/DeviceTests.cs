@@ -155,7 +155,7 @@ namespace guidude.Tests {
                 Ui.Get<Button>(form, "ReadFuseButton").PerformClick();
                 Assert.Equal(new[] { "DA", "62", "FD" }, Fuses(form));
 
-                Ui.Get<Button>(form, "btbClearFuse").PerformClick();
+                Ui.Get<Button>(form, "btnClearFuse").PerformClick();
                 Assert.Equal(new[] { "", "", "" }, Fuses(form));
             }
         }

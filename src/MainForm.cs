@@ -608,15 +608,13 @@ namespace guidude {
             }
             ExecCommand(data.cmd + data.txbox.Text + "\":a", data.bar_count, false);
             if (mnTeraTermAutoReStart.Checked && closedPid > 0) {
-                string port = cmbxPort.Text;
-                startTeraTerm(port);
+                startTeraTerm(cmbxPort.Text);
             }
         }
 
         private void btnTeraTerm_Click(object sender, EventArgs e) {
             if (isAppExist(PROC_NAME_TERA_TERM, cmbxPort.Text) < 0) {
-                string port = cmbxPort.Text;
-                startTeraTerm(port);
+                startTeraTerm(cmbxPort.Text);
             }
         }
 
@@ -735,11 +733,11 @@ namespace guidude {
             btnProgramFlash.Tag = new TWriterButtonsData(btnProgramFlash.Location, "Flash", "-e -U flash:w:\"", cmbxFlashFile, btnFlashFileSel, 150, false);
             btnEEPROMWrite.Tag = new TWriterButtonsData(origin, "EEPROM", "-U eeprom:w:\"", cmbxEEPROM, btnEEPROMFileSel, 150, false);
             fExecuting = false;
-            lyMainTabTop.Tag = new Size(lyMainTabTop.Size.Width, lyMainTabTop.Size.Height);
-            gpbxFlash.Tag = new Size(gpbxFlash.Size.Width, gpbxFlash.Size.Height);
-            tbcMain.Tag = new Size(tbcMain.Size.Width, tbcMain.Size.Height);
-            gpbxEEPROM.Tag = new Size(gpbxEEPROM.Width, gpbxEEPROM.Height);
-            this.Tag = new Size(this.Width, this.Height);
+            lyMainTabTop.Tag = lyMainTabTop.Size;
+            gpbxFlash.Tag = gpbxFlash.Size;
+            tbcMain.Tag = tbcMain.Size;
+            gpbxEEPROM.Tag = gpbxEEPROM.Size;
+            this.Tag = this.Size;
             btnSmaller.Tag = 1;
             btnLarger.Tag = -1;
             mnToolTipHelp.Checked = guidudeConf.Default.tooltip_active;
@@ -1272,7 +1270,7 @@ namespace guidude {
                 ChangeWinSize(mode);
                 ClearWinSizeChecked();
                 item.Checked = true;
-                win_size_mode = (int)item.Tag;
+                win_size_mode = mode;
             }
         }
 
@@ -2906,7 +2904,7 @@ namespace guidude {
             this.PerformLayout();
         }
 
-        private enum Tags : int {
+        private enum Tags {
             FLASH_WRITE_FILE_SEL = 0,
             EEPROM_WRITE_FILE_SEL = 1,
             FLASH_HEX_VIEW = 2,
